@@ -1,0 +1,66 @@
+/*
+ * Holds the changing state of one collecting run, which callers read and write directly through
+ * its properties. The constructor sets every value, so no list is null right after construction
+ * and every counter starts at zero. SetData later swaps in new results and logs, and LastUpdate
+ * records the UTC time of creation or of the latest swap.
+ */
+using System;
+using System.Collections.Generic;
+namespace Obsalin
+{
+    public class AppSession
+    {
+        public string Code { get; set; }
+        public string Name { get; set; }
+        public string LastProcess { get; set; }
+        public string SearchKeyword { get; set; }
+        public string Category { get; set; }
+        public int TargetLimit { get; set; }
+        public bool IsDebug { get; set; }
+        public bool IsLoadImage { get; set; }
+        public int Page { get; set; }
+        public int ScrollKe { get; set; }
+        public bool IsProcessing { get; set; }
+        public bool IsStopScroll { get; set; }
+        public AppSettings Cfg { get; set; }
+
+        public List<LeadTarget> Targets { get; set; }
+        public List<Lead> Results { get; set; }
+        public List<Log> Logs { get; set; }
+
+        public List<string> ListIds { get; set; }
+        public List<string> ListIdsStr { get; set; }
+        public int JmlInsert { get; set; }
+        public int JmlUpdate { get; set; }
+        public int JmlIgnored { get; set; }
+
+        public DateTime LastUpdate { get; set; }
+
+        public AppSession(string code, string name, AppSettings cfg)
+        {
+            Code = code; Name = name;
+            LastProcess = ""; SearchKeyword = ""; Category = "";
+            // Each 0 != 0 evaluates to false, so every flag starts off; the page and scroll
+            // position start at 1 and the target limit at 10.
+            TargetLimit = 10; IsDebug = 0 != 0; IsLoadImage = 0 != 0; Page = 1; ScrollKe = 1;
+            IsProcessing = 0 != 0;
+            IsStopScroll = 0 != 0;
+            Cfg = cfg;
+            Targets = new List<LeadTarget>(); Results = new List<Lead>(); Logs = new List<Log>();
+            ListIds = new List<string>(); ListIdsStr = new List<string>();
+            JmlInsert = 0; JmlUpdate = 0; JmlIgnored = 0;
+            LastUpdate = DateTime.UtcNow;
+        }
+
+        /// <summary>
+        /// Stores the given lists by reference without copying them, so later changes to them show
+        /// here; targets, id lists and counters stay as they were.
+        /// </summary>
+        public void SetData(List<Lead> results, List<Log> logs)
+        {
+            Results = results;
+            Logs = logs;
+            LastUpdate = DateTime.UtcNow;
+        }
+    }
+}

@@ -1,0 +1,48 @@
+/*
+ * Holds one marketplace user profile as deserialized from JSON; property names mirror the response
+ * keys, and images and showroom_address are filled as nested objects.
+ */
+namespace Obsalin
+{
+    public class OlxUserData
+    {
+        public string about { get; set; }
+
+        public bool anonymous { get; set; }
+
+        public bool has_phone { get; set; }
+
+        public int id { get; set; }
+
+        public OlxUserImages[] images { get; set; }
+
+        public bool is_banned { get; set; }
+
+        public bool is_business { get; set; }
+
+        public bool is_phone_visible { get; set; }
+
+        public string lang { get; set; }
+
+        /// <summary>
+        /// Typed as object, so Json.NET keeps this value as its own token type, whatever shape the
+        /// JSON has.
+        /// </summary>
+        public object locations { get; set; }
+
+        public string name { get; set; }
+
+        public bool name_provided { get; set; }
+
+        public string phone { get; set; }
+
+        public OlxShowroomAddress showroom_address { get; set; }
+
+        public string verification_status { get; set; }
+
+        public OlxUserData()
+        {
+
+        }
+    }
+}
