@@ -1,0 +1,9 @@
+/*
+ * One target of a collecting run, kept in AppSession.Targets.
+ */
+namespace Obsalin
+{
+    public class LeadTarget
+    {
+    }
+}
