@@ -40,11 +40,11 @@ namespace Obsalin
         {
             Code = code; Name = name;
             LastProcess = ""; SearchKeyword = ""; Category = "";
-            // Each 0 != 0 evaluates to false, so every flag starts off; the page and scroll
-            // position start at 1 and the target limit at 10.
-            TargetLimit = 10; IsDebug = 0 != 0; IsLoadImage = 0 != 0; Page = 1; ScrollKe = 1;
-            IsProcessing = 0 != 0;
-            IsStopScroll = 0 != 0;
+            // Every flag starts off; the page and scroll position start at 1 and the target limit
+            // at 10.
+            TargetLimit = 10; IsDebug = false; IsLoadImage = false; Page = 1; ScrollKe = 1;
+            IsProcessing = false;
+            IsStopScroll = false;
             Cfg = cfg;
             Targets = new List<LeadTarget>(); Results = new List<Lead>(); Logs = new List<Log>();
             ListIds = new List<string>(); ListIdsStr = new List<string>();
